@@ -380,7 +380,7 @@ namespace GuanDanAgm
             Player pl = Get(id, false);
             List<int> cards = Cards(play);
             if(pl == null || cards.Count == 0 || !Take(pl.cards, cards, false)){
-                Log(LogLevel.Warning, "PlayCard refused: cards not in the hand of " + id);
+                Log(LogLevel.Warning, "PlayCard refused: no cards, or cards not in the hand of player " + id);
                 return false;
             }
             CardResult prev = Last(pl.level, last);
