@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using DG.Tweening;
 using com.u8.demo;
 
 public class SwitchButton:MonoBehaviour ,IPointerClickHandler

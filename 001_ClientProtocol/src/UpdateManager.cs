@@ -1,5 +1,4 @@
 using com.pelneno.manager;
-using LuaFramework;
 using LuaInterface;
 using System;
 using System.Collections;
