@@ -33,7 +33,7 @@ public class Tracer
 	if (watch.IsRunning)
 	{
 	  watch.Stop();
-	  Debug.Log(info + ":Time=" + watch.ElapsedMilliseconds);
+	  UnityEngine.Debug.Log(info + ":Time=" + watch.ElapsedMilliseconds);
 	}
   }
 

@@ -1,4 +1,4 @@
-// Stand-in for the engine's value types: Vector2, Vector3, Quaternion, Color, Rect.
+// Stand-in for the engine's value types (Vector2, Vector3, Quaternion, Color, Rect), Mathf and UnityEngine.Random.
 namespace UnityEngine
 {
     public struct Vector2
@@ -52,5 +52,27 @@ namespace UnityEngine
     {
         public float x, y, width, height;
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+    }
+
+    public static class Mathf
+    {
+        public const float PI = (float)System.Math.PI;
+
+        public static float Sin(float f) { return (float)System.Math.Sin(f); }
+
+        /// <summary>1 for zero and positive values, -1 for negative ones, as in the engine.</summary>
+        public static float Sign(float f) { return f >= 0 ? 1f : -1f; }
+
+        public static float Log(float f) { return (float)System.Math.Log(f); }
+
+        public static float Floor(float f) { return (float)System.Math.Floor(f); }
+    }
+
+    public static class Random
+    {
+        static readonly System.Random s_random = new System.Random();
+
+        /// <summary>An int from min up to max, max excluded; min when max is not above it.</summary>
+        public static int Range(int min, int max) { return max <= min ? min : s_random.Next(min, max); }
     }
 }
