@@ -70,6 +70,7 @@ public class App : MonoBehaviour
         bmobPay = gameObject.AddComponent<BmobPayWrapper>();
         heartBeatMgr = gameObject.AddComponent<HeartBeatMgr>();
         API_Advertisement = gameObject.AddComponent<API_Advertisement>();
+        new GameObject("LoadingSystem").AddComponent<LoadingSystem>();
 
         m_uluaMgr = new LuaScriptMgr();
     }
