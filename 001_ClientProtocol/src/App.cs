@@ -71,6 +71,7 @@ public class App : MonoBehaviour
         heartBeatMgr = gameObject.AddComponent<HeartBeatMgr>();
         API_Advertisement = gameObject.AddComponent<API_Advertisement>();
         new GameObject("LoadingSystem").AddComponent<LoadingSystem>();
+        new GameObject("UpdateManager").AddComponent<UpdateManager>();
 
         m_uluaMgr = new LuaScriptMgr();
     }
