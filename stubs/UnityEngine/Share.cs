@@ -60,6 +60,10 @@ public static class Social
             return;
         }
         Platform platform = platforms != null && platforms.Length > 0 ? platforms[0] : default(Platform);
-        StandInLater.Run(delegate { callback(platform, NotDone, "share not done: no share service here"); });
+        StandInLater.Run(delegate
+        {
+            Debug.Log("Share answers " + platform + " " + NotDone + ": share not done");
+            callback(platform, NotDone, "share not done: no share service here");
+        });
     }
 }
