@@ -102,6 +102,7 @@ public class AudioPlayer : MonoBehaviour
 	public void SetPlayMusic(bool value)
 	{
 		isPlayMusic = value;
+		PlayerPrefs.SetInt("MusicSwitch", value ? 1 : 0);	// Init reads it back at the next start
 
 		AudioSource[] audios = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
 		if (audios.Length > 0) 
@@ -121,6 +122,7 @@ public class AudioPlayer : MonoBehaviour
 	public void SetPlaySound(bool value)
 	{
 		isPlaySound = value;
+		PlayerPrefs.SetInt("SoundSwitch", value ? 1 : 0);	// Init reads it back at the next start
 
 		AudioSource[] audios = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
 		if (audios.Length > 0) 
@@ -140,6 +142,7 @@ public class AudioPlayer : MonoBehaviour
 	public void SetVolume(float value)
 	{
 		m_volume = value;
+		PlayerPrefs.SetFloat("Volume", value);	// Init reads it back at the next start
 
 		AudioSource[] audios = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
 		if (audios.Length > 0) 
@@ -161,7 +164,7 @@ public class AudioPlayer : MonoBehaviour
 	
 	public AudioSource Get(AudioClip clip, Vector3 point)
 	{
-		return Get(clip, point, 1, m_volume);
+		return Get(clip, point, m_volume, 1);
 	}
 	
 	public AudioSource Get(AudioClip clip, Vector3 point, float volume)
