@@ -16,6 +16,8 @@ public class TxtManager : MonoBehaviour
 
     public void RemoveAssetBundle(string url)
     {
+        // bundles are cached under the url without its leading "/" (LoadAssetBundleToCache)
+        if (url.StartsWith("/")) url = url.Substring(1);
         if (txtAB.ContainsKey(url))
         {
             txtAB[url].Unload(true);
@@ -67,6 +69,7 @@ public class TxtManager : MonoBehaviour
 
     public string GetTxt(string url, string name)
     {
+        if (url.StartsWith("/")) url = url.Substring(1);
         TextAsset oFile = txtAB[url].LoadAsset<TextAsset>(name);
         return oFile.text;
     }
