@@ -485,6 +485,7 @@ public class NetSystem : MonoBehaviour
             Debug.LogError("delegate OnMsg has no handle to call, msgId(" + header.m_id + ")");
             return false;
         }
+        msgReg.m_onMsg(header, msgReg.m_type, msg);
 
         /////////replay
         if (IS_USE_REPLAY && repMsgType.Contains(header.m_id))

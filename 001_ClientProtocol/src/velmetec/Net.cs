@@ -34,8 +34,8 @@ namespace velmetec
         private float _heartBeatElapse = 0;
 
         /// <summary>
-        /// Cleared after each heartbeat send and set again only when a header-only packet arrives,
-        /// so at most one heartbeat is outstanding.
+        /// Cleared after each heartbeat send and set again when a header-only packet arrives or a
+        /// connect succeeds, so at most one heartbeat is outstanding.
         /// </summary>
         private bool _StartNextHeatbeat = true;
         /// <summary>
@@ -214,6 +214,7 @@ namespace velmetec
             // The timeout deadline is set before heartbeats are turned on, so the first update
             // does not see a stale deadline.
             heartBeat();
+            _StartNextHeatbeat = true;
             if (_heartBeatInterval != 0)
             {
                 _needHeartBeat = true;

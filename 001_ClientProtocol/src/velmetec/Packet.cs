@@ -142,7 +142,7 @@ namespace velmetec
 
         public void writeInt8(sbyte n)
         {
-            byte[] buff = { Convert.ToByte(n) };
+            byte[] buff = { (byte)n };
             writeBytes(buff, 1);
         }
         public void writeUInt8(byte n)
@@ -250,8 +250,8 @@ namespace velmetec
 
         public char readChar()
         {
-            checkRead(2);
-            char ret = BitConverter.ToChar(data, p);
+            checkRead(1);
+            char ret = (char)data[p];
             p += 1;
             return ret;
         }
@@ -259,7 +259,7 @@ namespace velmetec
         public sbyte readInt8()
         {
             checkRead(1);
-            sbyte ret = Convert.ToSByte(data[p]);
+            sbyte ret = (sbyte)data[p];
             p += 1;
             return ret;
         }
@@ -377,7 +377,7 @@ namespace velmetec
             {
                 if (data[i + p] == 0) break;
             }
-            string ret = System.Text.Encoding.ASCII.GetString(data, p, Math.Min(i + 1, readLimit() - p));
+            string ret = System.Text.Encoding.ASCII.GetString(data, p, i);
             p += 16;
             return ret;
         }
