@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using System;
 using System.IO;
 using System.Collections;
@@ -70,8 +71,21 @@ public class App : MonoBehaviour
         bmobPay = gameObject.AddComponent<BmobPayWrapper>();
         heartBeatMgr = gameObject.AddComponent<HeartBeatMgr>();
         API_Advertisement = gameObject.AddComponent<API_Advertisement>();
-        new GameObject("LoadingSystem").AddComponent<LoadingSystem>();
+        LoadingSystem loading = new GameObject("LoadingSystem").AddComponent<LoadingSystem>();
         new GameObject("UpdateManager").AddComponent<UpdateManager>();
+        // The loading tip (hidden until SetTipActive(true)), the notice ticker and the toasts, with
+        // placeholder UI objects where a scene would give them.
+        loading.noticel = Util.AddChild<Text>(loading.gameObject).gameObject.AddComponent<NoticelUILabel>();
+        loading.noticel.label = loading.noticel.GetComponent<Text>();
+        loading.noticel.gameObject.SetActive(false);
+        NoticeSystem notice = new GameObject("NoticeSystem").AddComponent<NoticeSystem>();
+        notice.m_backgroud = notice.gameObject.AddComponent<Image>();
+        Util.AddChild<Image>(notice.gameObject).name = "text box";
+        notice.MoreText = Util.AddChild<Image>(notice.gameObject).gameObject;
+        notice.MoreTextGrid = Util.AddChild<Image>(notice.MoreText).gameObject;
+        notice.ImageArrowRTF = Util.AddChild<Image>(notice.gameObject).rectTransform;
+        notice.MoreText.SetActive(false);
+        new GameObject("PopupMessage").AddComponent<PopupMessage>();
 
         m_uluaMgr = new LuaScriptMgr();
     }
@@ -128,6 +142,7 @@ public class App : MonoBehaviour
     public IEnumerator DefaultResourceInit()
     {
         Util.DataUrl = (config.RemoteDataUrl ?? string.Empty).TrimEnd('/');
+        Const.DownloadMode = config.Get("DownloadMode").Contains("true");
         if (config.IsUpdating)
         {
             windowMgr.MsgBox(StringTable.isupdating, OnClose, MsgBoxType.OK);
@@ -245,11 +260,21 @@ public class App : MonoBehaviour
     }
 
     /// <summary>
-    /// Brings each configured UpdatePath game up to date: when files are missing or changed, the
-    /// user is asked first (OnNeedDownLoadReturn); otherwise the resources are ready.
+    /// Brings the UpdateUrl version files (UpdateSystem) and each configured UpdatePath game up to
+    /// date: when files are missing or changed, the user is asked first (OnNeedDownLoadReturn),
+    /// unless DownloadMode; otherwise the resources are ready.
     /// </summary>
     public IEnumerator CheckExtractResource()
     {
+        if (config.Get("UpdateUrl").Count > 0)
+        {
+            UpdateSystem updateSystem = gameObject.AddComponent<UpdateSystem>();
+            updateSystem.Init(config.Get("UpdateUrl")[0], Util.DataPath);
+            while (!updateSystem.m_isUpdated)
+            {
+                yield return null;
+            }
+        }
         if (config.UpdatePath.Count == 0 || string.IsNullOrEmpty(Util.DataUrl))
         {
             OnResourceInited();
@@ -260,6 +285,11 @@ public class App : MonoBehaviour
         foreach (string game in config.UpdatePath)
         {
             yield return StartCoroutine(updater.NeedDownload(GameListUrl(game)));
+        }
+        if (updater.DownloadSize > 0 && Const.DownloadMode)
+        {
+            OnNeedDownLoadReturn(MsgBoxReturn.OK);
+            yield break;
         }
         if (updater.DownloadSize > 0)
         {

@@ -12,6 +12,10 @@ public class NoticelUILabel : MonoBehaviour
     public WWW www;
 
     public Text label;
+    /// <summary>
+    /// Where the tips are refreshed from; set it before the label starts.
+    /// </summary>
+    public string url = "http://gameres.example/notice.txt";
     string strAll;
 
     void Start()
@@ -58,8 +62,9 @@ public class NoticelUILabel : MonoBehaviour
 
     IEnumerator downText()
     {
-        www = new WWW("http://gameres.example/notice.txt");
+        www = new WWW(url);
         yield return www;
+        if (www.error != null) yield break;
         strAll = www.text;
         PlayerPrefs.SetString("NoticelUIMsg", strAll);
     }

@@ -58,6 +58,7 @@ public class Timer : MonoBehaviour
 			{
 				triggersEx.Remove(id);
 			}
+			removeList.RemoveAll(delegate(int removed) { return removed == id; });
 
 			triggersEx.Add(id, new TimerValueEx(time,onTimer));
 		}
@@ -81,8 +82,9 @@ public class Timer : MonoBehaviour
 
 	void Update()
 	{
-		foreach (int key in triggersEx.Keys)
+		foreach (int key in new List<int>(triggersEx.Keys))
 		{
+			if (removeList.Contains(key)) continue;
 			TimerValueEx value;
 			triggersEx.TryGetValue(key, out value);
 
