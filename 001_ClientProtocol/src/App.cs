@@ -167,11 +167,14 @@ public class App : MonoBehaviour
                 config.LuaMainFile = value;
                 taken = true;
             }
-            else if (args[i] == "-server" && value.LastIndexOf(':') > 0)
+            else if (args[i] == "-server")
             {
-                int colon = value.LastIndexOf(':');
-                config.Gateway.Insert(0, new NetworkAddress(value.Substring(0, colon), int.Parse(value.Substring(colon + 1))));
-                taken = true;
+                NetworkAddress server = RemoteConfig.ParseAddress(value);
+                if (server != null)
+                {
+                    config.Gateway.Insert(0, server);
+                    taken = true;
+                }
             }
         }
         return taken;

@@ -139,13 +139,22 @@ public class RemoteConfig : MonoBehaviour
         List<NetworkAddress> list = new List<NetworkAddress>();
         foreach (string value in Get(key))
         {
-            int colon = value.LastIndexOf(':');
-            if (colon > 0)
+            NetworkAddress address = ParseAddress(value);
+            if (address != null)
             {
-                list.Add(new NetworkAddress(value.Substring(0, colon), int.Parse(value.Substring(colon + 1))));
+                list.Add(address);
             }
         }
         return list;
+    }
+
+    /// <summary>
+    /// "ip:port" as a NetworkAddress; null without a port.
+    /// </summary>
+    public static NetworkAddress ParseAddress(string value)
+    {
+        int colon = value.LastIndexOf(':');
+        return colon > 0 ? new NetworkAddress(value.Substring(0, colon), int.Parse(value.Substring(colon + 1))) : null;
     }
 
     /// <summary>

@@ -15,12 +15,8 @@ public static class WAVSaver
         clip.GetData(samples, 0);
         int dataSize = samples.Length * 2;
 
-        string dir = Path.GetDirectoryName(path);
-        if (!string.IsNullOrEmpty(dir))
-        {
-            Directory.CreateDirectory(dir);
-        }
-        using (BinaryWriter writer = new BinaryWriter(File.Create(path)))
+        MemoryStream stream = new MemoryStream(HEADER_SIZE + dataSize);
+        using (BinaryWriter writer = new BinaryWriter(stream))
         {
             writer.Write(new char[] { 'R', 'I', 'F', 'F' });
             writer.Write(HEADER_SIZE - 8 + dataSize);
@@ -39,5 +35,6 @@ public static class WAVSaver
                 writer.Write((short)(Math.Max(-1f, Math.Min(1f, sample)) * short.MaxValue));
             }
         }
+        Util.WriteFile(path, stream.ToArray());
     }
 }
