@@ -227,21 +227,22 @@ public class ScreensTests
     }
 
     [Fact]
-    public void TimersFireEachPeriodAndARemovedOneNoLongerFiresEvenWhenReAddedOrAddingInItsCallback()
+    public void TimersAddedFromLuaFireEachPeriodAndARemovedOneNoLongerFiresEvenWhenReAddedOrAddingInItsCallback()
     {
-        using (ClientRun run = new ClientRun(""))
+        using (ClientRun run = new ClientRun(@"
+            t, fired = App.instance.timer, ''
+            function add(id, s) t:AddTriggerEx(id, 0, function(elapse) fired = fired .. s end) end
+            add(0, 'z')
+            t:AddTriggerEx(1, 0, function() fired = fired .. 'a'; t:RemoveTriggerEx(1); add(3, 'c') end)
+            add(2, 'b')"))
         {
-            List<string> fired = new List<string>();
-            Timer timer = run.App.timer;
-            timer.AddTriggerEx(1, 0, delegate { fired.Add("a"); timer.RemoveTriggerEx(1); timer.AddTriggerEx(3, 0, delegate { fired.Add("c"); }); });
-            timer.AddTriggerEx(2, 0, delegate { fired.Add("b"); });
+            Assert.True(run.RunUntil(() => "ab".Equals(run.Lua("fired"))));
+            run.App.m_uluaMgr.DoString("t:RemoveTriggerEx(2) add(2, 'B')");
             PlayerLoop.RunFrame();
-            timer.RemoveTriggerEx(2);
-            timer.AddTriggerEx(2, 0, delegate { fired.Add("B"); });
+            run.App.m_uluaMgr.DoString("t:RemoveTriggerEx(3)");
             PlayerLoop.RunFrame();
-            timer.RemoveTriggerEx(3);
-            PlayerLoop.RunFrame();
-            Assert.Equal("a b B c B", string.Join(" ", fired));
+            Assert.Equal("abBcB", run.Lua("fired"));
+            Assert.Equal("App", run.Lua("App.instance.gameObject.name"));
         }
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -17,7 +18,9 @@ namespace LuaInterface
     /// One per Lua state. .NET objects travel as userdata holding a slot number into objs; a
     /// reference object keeps one userdata while that lives (a weak-valued cache table), and the
     /// userdata's __gc frees the slot. The metatable is the one of the registered lib of the object's
-    /// type or its nearest registered base type, else the generic reflection metatable.
+    /// type or its nearest registered base type (a key no lib of the chain holds falls back to the
+    /// object's own .NET members), else the generic reflection metatable. A Lua function passed
+    /// where a delegate type is taken becomes a delegate of that type calling the function.
     /// Every C# function handed to Lua is a C closure over Trampoline (upvalue: its number in
     /// s_funcs); Trampoline catches any exception and returns false, message (results otherwise
     /// preceded by true), and the Lua side (Bootstrap) turns false into error(message, 2), so no
@@ -108,6 +111,19 @@ local function readonly(k)
   error('field or property ' .. tostring(k) .. ' is read-only', 3)
 end
 
+local invokers = {}
+
+local function gget(k, ok, v, ismethod)
+  if not ok then error(v, 2) end
+  if not ismethod then return v end
+  local m = invokers[k]
+  if m == nil then
+    m = function(...) return check(ginvoke(k, ...)) end
+    invokers[k] = m
+  end
+  return m
+end
+
 local function reglib(name, methods, getters, setters, base)
   local t, full, last = _G, nil, nil
   for part in name:gmatch('[^%.]+') do
@@ -143,7 +159,7 @@ local function reglib(name, methods, getters, setters, base)
       if g ~= nil then return check(g(self)) end
       l = l.base
     until l == nil
-    return nil
+    return gget(k, gindex(self, k))
   end
   meta.__newindex = function(self, k, v)
     local l = lib
@@ -153,7 +169,7 @@ local function reglib(name, methods, getters, setters, base)
       if l.get[k] ~= nil then readonly(k) end
       l = l.base
     until l == nil
-    error('field or property ' .. tostring(k) .. ' does not exist', 2)
+    return check(gnewindex(self, k, v))
   end
   setmetatable(C, {
     __index = function(tbl, k)
@@ -181,19 +197,6 @@ local function reglib(name, methods, getters, setters, base)
     end,
   })
   return meta, lib
-end
-
-local invokers = {}
-
-local function gget(k, ok, v, ismethod)
-  if not ok then error(v, 2) end
-  if not ismethod then return v end
-  local m = invokers[k]
-  if m == nil then
-    m = function(...) return check(ginvoke(k, ...)) end
-    invokers[k] = m
-  end
-  return m
 end
 
 local gmeta = {
@@ -897,7 +900,7 @@ return reglib, gmeta, function(m) return traceback(m, 2) end, setmetatable({}, {
                 case LuaType.Table:
                     return t == typeof(LuaTable) || t == typeof(UnityEngine.Vector3) || t == typeof(UnityEngine.Color) || (t.IsArray && t.GetArrayRank() == 1);
                 case LuaType.Function:
-                    return t == typeof(LuaFunction);
+                    return t == typeof(LuaFunction) || t.IsSubclassOf(typeof(MulticastDelegate));
                 case LuaType.UserData:
                     object o = ToObject(s, idx);
                     return o != null && t.IsInstanceOfType(o);
@@ -964,11 +967,20 @@ return reglib, gmeta, function(m) return traceback(m, 2) end, setmetatable({}, {
                     return true;
                 case LuaType.Function:
                     v = new LuaFunction(this, s, idx);
+                    v = t.IsSubclassOf(typeof(MulticastDelegate)) ? ToDelegate((LuaFunction)v, t) : v;
                     return true;
             }
 
             v = ToPlain(s, idx);
             return true;
+        }
+
+        /// <summary>A delegate of type t that calls f with the delegate's arguments.</summary>
+        static Delegate ToDelegate(LuaFunction f, Type t)
+        {
+            ParameterExpression[] ps = Array.ConvertAll(t.GetMethod("Invoke").GetParameters(), p => Expression.Parameter(p.ParameterType, p.Name));
+            Expression args = Expression.NewArrayInit(typeof(object), Array.ConvertAll(ps, p => (Expression)Expression.Convert(p, typeof(object))));
+            return Expression.Lambda(t, Expression.Call(Expression.Constant(f), typeof(LuaFunction).GetMethod("Call"), args), ps).Compile();
         }
 
         Array ReadArray(Lua s, int idx, Type elementType)
@@ -994,7 +1006,7 @@ return reglib, gmeta, function(m) return traceback(m, 2) end, setmetatable({}, {
             return a;
         }
 
-        // ---- the generic reflection metatable (types with no registered lib) ----
+        // ---- the generic reflection metatable (types with no registered lib, and keys no lib holds) ----
 
         /// <summary>A public instance property or field (PropertyInfo/FieldInfo), the methods of that name (MethodInfo[]), or null.</summary>
         object Member(Type t, string name)
