@@ -15,16 +15,17 @@ public class AudioTests
             player:SetPlaySound(false)
             loaded = true
         end)
-        function finish(wav)
+        function finish(root)
             player:SetPlaySound(true)
             player:SetVolume(0.5)
-            positioned = player:Get(rec:Stop(), {x = 1, y = 2, z = 3})
-            rec:SaveToWav(wav)
-            return true
+            local clip = rec:Stop()
+            positioned = player:Get(clip, {x = 1, y = 2, z = 3})
+            rec:SaveToWav('file://' .. root .. '/music.wav', root .. '/record.wav')
+            return rec:GetAudioClip() == clip and clip.samples
         end";
 
     [Fact]
-    public void ALuaScriptPlaysMusicAndASoundSwitchesSoundAndSavesAOneSecondRecording()
+    public void ALuaScriptPlaysMusicAndASoundSwitchesSoundRecordsOneSecondAndSavesAWavByUrl()
     {
         using (ClientRun run = new ClientRun(Job))
         {
@@ -45,10 +46,11 @@ public class AudioTests
             Assert.Equal(0, PlayerPrefs.GetInt("SoundSwitch", 1));
 
             Assert.True(run.RunUntil(() => !run.App.audioRecorder.IsRecording(), 3));
-            Assert.Equal(true, run.Lua("finish('" + run.Root + "/record.wav')"));
+            Assert.Equal(11025.0, run.Lua("finish('" + run.Root + "')"));
             Assert.Equal(new float[] { 0.5f, 0.5f, 1 }, new float[] { sound.volume, PlayerPrefs.GetFloat("Volume"), PlayerPrefs.GetInt("SoundSwitch") });
             AudioSource positioned = (AudioSource)run.Lua("positioned");
             Assert.Equal(new float[] { 0.5f, 1 }, new float[] { positioned.volume, positioned.pitch });
+            Assert.True(run.RunUntil(() => File.Exists(run.Root + "/record.wav")));
             byte[] wav = File.ReadAllBytes(run.Root + "/record.wav");
             Assert.Equal(44 + 11025 * 2, wav.Length);
             Assert.Equal(11025, System.BitConverter.ToInt32(wav, 24));

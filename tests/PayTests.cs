@@ -10,13 +10,13 @@ public class PayTests
         pay = App.instance.bmobPay
         App.instance:SetLuaFuncs(function(ok, msg) payOk, payMsg = ok, msg end)
         pay:SetLuaFuncs(nil, function(key, order) newOrder = order end,
-            function(key, order) cancelled = key end, function(key, order) paidOrder = order end)
-        pay:GetBuyKey('k1', 'Gold', 6, '600 gold')";
+            function(key, order) cancelled = key end, function(key, order) paidKey, paidOrder = key, order end)";
 
     [Fact]
     public void APaymentFromLuaStaysUnpaidAndIsReportedFailed()
     {
         using (ClientRun run = new ClientRun(PayLua + @"
+            pay:GetBuyKey('k1', 'Gold', 6, '600 gold')
             pay:AndroidAlipayPay('order', 'sign', function(r) alipayStatus = com.pelneno.manager.AlipayResult.New(r):GetResultStatus() end)"))
         {
             Assert.True(run.RunUntil(() => run.Lua("payMsg") != null && run.Lua("alipayStatus") != null));
@@ -33,25 +33,16 @@ public class PayTests
     }
 
     [Fact]
-    public void ATestOnlyPaidAnswerReachesOnPaySuccessAndPassesTheCheck()
+    public void ThePaySdksSuccessMessagesToAppReachLuaAsANewOrderAndThenAsItsPayment()
     {
-        JavaBilling.AnswerPaid = true;
-        try
+        using (ClientRun run = new ClientRun(PayLua))
         {
-            using (ClientRun run = new ClientRun(PayLua))
-            {
-                Assert.True(run.RunUntil(() => run.Lua("payMsg") != null));
-                Assert.Equal(true, run.Lua("payOk"));
-                Assert.Equal(run.Lua("payMsg"), run.Lua("newOrder"));
-
-                run.App.bmobPay.CheckByOrderNum();
-                Assert.True(run.RunUntil(() => run.Lua("paidOrder") != null));
-                Assert.Equal(run.Lua("payMsg"), run.Lua("paidOrder"));
-            }
-        }
-        finally
-        {
-            JavaBilling.AnswerPaid = false;
+            Assert.True(run.RunUntil(() => run.Lua("pay") != null));
+            run.App.bmobPay.strKey = "k1";
+            run.App.gameObject.SendMessage("OnPaySuccess", "o1");
+            Assert.Equal(new object[] { true, "o1", "o1" }, new object[] { run.Lua("payOk"), run.Lua("payMsg"), run.Lua("newOrder") });
+            run.App.gameObject.SendMessage("OnCheckByOrderNumSuccess", "SUCCESS");
+            Assert.Equal(new object[] { "k1", "o1" }, new object[] { run.Lua("paidKey"), run.Lua("paidOrder") });
         }
     }
 

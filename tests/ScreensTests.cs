@@ -170,8 +170,8 @@ public class ScreensTests
             NoticeSystem notices = NoticeSystem.instance;
             Assert.True(run.RunUntil(() => Equals(run.Lua("switched"), false)));
             Assert.False(((GameObject)run.Lua("switch.m_bgOn")).activeSelf);
-            Image toast = PopupMessage.instance.GetComponentInChildren<Image>();
-            Assert.Equal("toast", toast.GetComponentInChildren<Text>().text);
+            Image toast = PopupMessage.instance.GetComponentsInChildren<Image>()[0];
+            Assert.Equal("toast", toast.GetComponentsInChildren<Text>()[0].text);
             Assert.Equal(new Vector3(0, -108, 0), notices.GetComponent<RectTransform>().anchoredPosition3D);
 
             Assert.True(run.RunUntil(() => Texts(notices.MoreTextGrid).Length == 2));

@@ -71,11 +71,6 @@ public class AudioRecorder : MonoBehaviour
 	{
 		StartCoroutine(SaveAudioFileToWav(srcFile, dstFile));
 	}
-	// Saves the recorded clip (GetAudioClip) as a WAV file: a script reaches no WAVSaver
-	public void SaveToWav(string dstFile)
-	{
-		WAVSaver.Save(dstFile, m_audioClip);
-	}
 	private IEnumerator SaveAudioFileToWav(string srcFile, string dstFile)
 	{
 		WWW www = new WWW(srcFile);

@@ -5,17 +5,17 @@ namespace com.pelneno.manager
     /// </summary>
     public class Const
     {
-        public const bool AutoWrapMode = true;     // the Lua wraps are generated, not hand-made
+        public const bool AutoWrapMode = true;
 
-        public static bool DownloadMode = false;   // resources come from the download server
+        public static bool DownloadMode = false;   // download without asking (UpdateManager's text shows)
         public static bool DebugMode = false;
-        public static bool UpdateMode = false;     // check for updated resources at start
+        public static bool UpdateMode = false;
         public static bool UsePbc = false;
         public static bool UseLpeg = false;
         public static bool UsePbLua = false;
         public static bool UseCJson = false;
         public static bool UseSproto = false;
-        public static bool LuaEncode = false;      // Lua files ship encoded (EncodedLuaExtName)
+        public static bool LuaEncode = false;
 
         public static int TimerInterval = 1;
         public static int GameFrameRate = 30;

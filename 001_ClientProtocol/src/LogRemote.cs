@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// App's component for sending the client log to the LogServer addresses of RemoteConfig.
-/// No file calls a member of it: App holds it as a field that scripts can read.
+/// App's component for the remote log. It holds nothing and sends nothing: App keeps it as a field
+/// that scripts can read.
 /// </summary>
 public class LogRemote : MonoBehaviour
 {

@@ -18,10 +18,7 @@ public class RemoteConfig : MonoBehaviour
     /// </summary>
     public static string[] URLS = new string[0];
 
-    /// <summary>
-    /// When the command line or the local file names this debug key, RemoteDataUrlDebug is used
-    /// as the resource root instead of RemoteDataUrl.
-    /// </summary>
+    /// <summary>The name of the debug key; only scripts read it (and RemoteDataUrlDebug), through the wrap.</summary>
     public static string REMOTE_DATA_URL_DEBUG_NAME = "debug";
 
     public string LocalVersion;       // date of this client frame, e.g. 2016-04-20
@@ -54,10 +51,7 @@ public class RemoteConfig : MonoBehaviour
         return m_values.TryGetValue(key, out values) ? values : new List<string>();
     }
 
-    /// <summary>
-    /// Reads the local file: the persistent copy of the last remote file if there is one, else the
-    /// one shipped in StreamingAssets.
-    /// </summary>
+    /// <summary>Reads the local file, the one shipped in StreamingAssets.</summary>
     public IEnumerator LocalConfigFile()
     {
         string path = Application.streamingAssetsPath + "/" + FILE;
@@ -149,12 +143,12 @@ public class RemoteConfig : MonoBehaviour
     }
 
     /// <summary>
-    /// "ip:port" as a NetworkAddress; null without a port.
+    /// "ip:port" as a NetworkAddress; null without a numeric port.
     /// </summary>
     public static NetworkAddress ParseAddress(string value)
     {
-        int colon = value.LastIndexOf(':');
-        return colon > 0 ? new NetworkAddress(value.Substring(0, colon), int.Parse(value.Substring(colon + 1))) : null;
+        int colon = value.LastIndexOf(':'), port;
+        return colon > 0 && int.TryParse(value.Substring(colon + 1), out port) ? new NetworkAddress(value.Substring(0, colon), port) : null;
     }
 
     /// <summary>

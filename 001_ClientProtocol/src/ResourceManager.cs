@@ -53,11 +53,6 @@ namespace com.pelneno.manager
         {
         }
 
-        public bool IsDone()
-        {
-            return m_Done;
-        }
-
         public T GetAsset<T>() where T : UnityEngine.Object
         {
             return m_Asset as T;

@@ -42,14 +42,11 @@ public class LuaField
 /// </summary>
 public class LuaScriptMgr
 {
-    public static LuaScriptMgr Instance;
-
     internal LuaBridge bridge;
 
     public LuaScriptMgr()
     {
         bridge = new LuaBridge();
-        Instance = this;
     }
 
     /// <summary>Runs a file; a Lua error throws a LuaException with the message and traceback.</summary>
@@ -95,52 +92,6 @@ public class LuaScriptMgr
         return results;
     }
 
-    /// <summary>The global function of that name (dots walk tables, raw access), or null.</summary>
-    public LuaFunction GetLuaFunction(string name)
-    {
-        Lua s = bridge.lua;
-        int top = s.GetTop();
-        LuaFunction f = null;
-        s.PushGlobalTable();
-
-        foreach (string part in name.Split('.'))
-        {
-            if (s.Type(-1) != LuaType.Table)
-            {
-                s.SetTop(top);
-                return null;
-            }
-
-            s.PushString(part);
-            s.RawGet(-2);
-            s.Remove(-2);
-        }
-
-        if (s.Type(-1) == LuaType.Function)
-        {
-            f = new LuaFunction(bridge, s, -1);
-        }
-
-        s.SetTop(top);
-        return f;
-    }
-
-    /// <summary>Calls a global function (see LuaFunction.Call); logs and gives null when it is absent.</summary>
-    public object[] CallLuaFunction(string name, params object[] args)
-    {
-        LuaFunction f = GetLuaFunction(name);
-
-        if (f == null)
-        {
-            UnityEngine.Debug.LogError("Lua function " + name + " not found");
-            return null;
-        }
-
-        object[] results = f.Call(args);
-        f.Dispose();
-        return results;
-    }
-
     /// <summary>A full garbage collection.</summary>
     public void LuaGC()
     {
@@ -158,11 +109,6 @@ public class LuaScriptMgr
     public void Destroy()
     {
         bridge.Close();
-
-        if (Instance == this)
-        {
-            Instance = null;
-        }
     }
 
     // ---- registration ----

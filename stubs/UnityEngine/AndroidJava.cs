@@ -1,9 +1,6 @@
 // Stand-in for the Android bridge (AndroidJavaObject/AndroidJavaClass) and the Java classes the client names; billing answers unpaid.
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
-
-[assembly: InternalsVisibleTo("Tests")]
 
 namespace UnityEngine
 {
@@ -74,13 +71,7 @@ namespace UnityEngine
     /// </summary>
     internal static class JavaBilling
     {
-        /// <summary>
-        /// Test hook, off by default: when true the billing side answers paid. Only tests set it.
-        /// </summary>
-        internal static bool AnswerPaid = false;
-
         internal const string NotPaid = "not paid: no payment service here";
-        static int s_orderCount;
 
         /// <summary>
         /// False when the class and method are not billing's.
@@ -91,19 +82,12 @@ namespace UnityEngine
             {
                 if (methodName == "payByAli" || methodName == "payByWeiXin")
                 {
-                    if (AnswerPaid)
-                    {
-                        SendLater("App", "OnPaySuccess", "StandInOrder" + (++s_orderCount));
-                    }
-                    else
-                    {
-                        SendLater("App", "OnPayFailed", NotPaid);
-                    }
+                    SendLater("App", "OnPayFailed", NotPaid);
                     return true;
                 }
                 if (methodName == "query")
                 {
-                    SendLater("App", "OnCheckByOrderNumSuccess", AnswerPaid ? "SUCCESS" : "NOTPAY");
+                    SendLater("App", "OnCheckByOrderNumSuccess", "NOTPAY");
                     return true;
                 }
                 if (methodName == "ForceFree")
@@ -114,10 +98,7 @@ namespace UnityEngine
             // Pay(activity, orderInfo, sign, gameObjectName, methodName)
             if (className == "com.pelneno.alipaywrap.AlipayWrap" && methodName == "Pay" && args.Length == 5)
             {
-                string result = AnswerPaid
-                    ? "resultStatus={9000};memo={};result={" + args[1] + "}"
-                    : "resultStatus={4000};memo={" + NotPaid + "};result={}";
-                SendLater((string)args[3], (string)args[4], result);
+                SendLater((string)args[3], (string)args[4], "resultStatus={4000};memo={" + NotPaid + "};result={}");
                 return true;
             }
             return false;

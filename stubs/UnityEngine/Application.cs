@@ -68,11 +68,6 @@ namespace UnityEngine
             return true;
         }
 
-        public static AsyncOperation RequestUserAuthorization(UserAuthorization mode)
-        {
-            return new AsyncOperation(true);
-        }
-
         /// <summary>There are no scenes beside the first: the load is done at once.</summary>
         public static AsyncOperation LoadLevelAsync(string name)
         {
@@ -172,13 +167,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) { Set(key, value); }
 
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
-
-        public static bool HasKey(string key) { return Values().ContainsKey(key); }
-
-        public static void DeleteKey(string key)
-        {
-            if (Values().Remove(key)) Save();
-        }
 
         static void Set(string key, object value)
         {

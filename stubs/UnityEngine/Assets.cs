@@ -16,16 +16,6 @@ namespace UnityEngine
         Dictionary<string, byte[]> m_entries = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
         Dictionary<string, Object> m_loaded = new Dictionary<string, Object>();
 
-        public static AssetBundle LoadFromFile(string path)
-        {
-            if (!File.Exists(path))
-            {
-                Debug.LogError("Unable to open archive file: " + path);
-                return null;
-            }
-            return LoadFromMemory(File.ReadAllBytes(path));
-        }
-
         public static AssetBundle LoadFromMemory(byte[] binary)
         {
             AssetBundle bundle = new AssetBundle();
@@ -67,11 +57,6 @@ namespace UnityEngine
         public bool Contains(string name)
         {
             return FindEntry(name) != null;
-        }
-
-        public string[] GetAllAssetNames()
-        {
-            return new List<string>(m_entries.Keys).ToArray();
         }
 
         public T LoadAsset<T>(string name) where T : Object
@@ -210,11 +195,6 @@ namespace UnityEngine
         {
             return AssetBundle.MakeAsset(path, new byte[0], type);
         }
-
-        public static AsyncOperation UnloadUnusedAssets()
-        {
-            return new AsyncOperation(true);
-        }
     }
 
     public class TextAsset : Object
@@ -246,17 +226,9 @@ namespace UnityEngine
 
         public Vector2 mainTextureScale = Vector2.one;
 
-        public Vector2 mainTextureOffset { get { return GetOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-
         public void SetTextureOffset(string propertyName, Vector2 offset)
         {
             m_offsets[propertyName] = offset;
-        }
-
-        Vector2 GetOffset(string propertyName)
-        {
-            Vector2 v;
-            return m_offsets.TryGetValue(propertyName, out v) ? v : Vector2.zero;
         }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for the engine's audio (AudioClip, AudioSource, AudioListener, FFTWindow, Microphone): samples and playing state, no sound output.
+// Stand-in for the engine's audio (AudioClip, AudioSource, FFTWindow, Microphone): samples and playing state, no sound output.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -102,13 +102,10 @@ namespace UnityEngine
         public float volume = 1f;
         public float pitch = 1f;
         public bool loop;
-        public bool mute;
-        public bool playOnAwake = true;
 
         bool m_playing;
         float m_startedAt;
         float m_position;
-        float m_oneShotEnd = -1f;
 
         float Speed { get { return pitch == 0 ? 1f : Math.Abs(pitch); } }
 
@@ -133,7 +130,6 @@ namespace UnityEngine
         {
             get
             {
-                if (Time.Now() < m_oneShotEnd) return true;
                 if (!m_playing || clip == null) return false;
                 return loop || (Time.Now() - m_startedAt) * Speed < clip.length;
             }
@@ -151,7 +147,6 @@ namespace UnityEngine
         {
             m_playing = false;
             m_position = 0;
-            m_oneShotEnd = -1f;
         }
 
         public void Pause()
@@ -159,11 +154,6 @@ namespace UnityEngine
             if (!m_playing) return;
             m_position = time;
             m_playing = false;
-        }
-
-        public void PlayOneShot(AudioClip clip)
-        {
-            m_oneShotEnd = Math.Max(m_oneShotEnd, Time.Now() + (clip == null ? 0f : clip.length / Speed));
         }
 
         /// <summary>The played samples: zeros, since nothing is mixed.</summary>
@@ -181,10 +171,6 @@ namespace UnityEngine
         {
             return new float[numSamples];
         }
-    }
-
-    public class AudioListener : Behaviour
-    {
     }
 
     /// <summary>One device, "Microphone", recording silence into a clip at the asked rate by the real clock.</summary>
@@ -230,7 +216,7 @@ namespace UnityEngine
             return r.loop || Time.Now() - r.startedAt < r.clip.length;
         }
 
-        /// <summary>Samples recorded so far, wrapping at the clip's end when looping; 0 when not recording.</summary>
+        /// <summary>Samples recorded so far, wrapping at the clip's end when looping, else kept at the full clip's length; 0 before Start and after End.</summary>
         public static int GetPosition(string deviceName)
         {
             Recording r;

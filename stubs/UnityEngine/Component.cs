@@ -27,10 +27,6 @@ namespace UnityEngine
 
         public T[] GetComponentsInChildren<T>() { return m_gameObject.GetComponentsInChildren<T>(); }
 
-        public T GetComponentInChildren<T>() { return m_gameObject.GetComponentInChildren<T>(); }
-
-        public Component GetComponentInChildren(Type type) { return m_gameObject.GetComponentInChildren(type); }
-
         public void SendMessage(string methodName) { m_gameObject.SendMessage(methodName); }
 
         public void SendMessage(string methodName, object value) { m_gameObject.SendMessage(methodName, value); }
@@ -104,10 +100,6 @@ namespace UnityEngine
             m_parent.m_children.Remove(this);
             m_parent = null;
         }
-
-        public int childCount { get { return m_children.Count; } }
-
-        public Transform GetChild(int index) { return m_children[index]; }
 
         /// <summary>A descendant by name or by path ("a/b"), inactive ones included; null when absent.</summary>
         public Transform Find(string name)

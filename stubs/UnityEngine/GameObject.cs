@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.GameObject: a named object with its Transform and components, in the scene or (placeholder prefabs) outside it.
+// Stand-in for UnityEngine.GameObject and SendMessageOptions: a named object with its Transform and components, in the scene or (placeholder prefabs) outside it.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -6,6 +6,12 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine
 {
+    public enum SendMessageOptions
+    {
+        RequireReceiver = 0,
+        DontRequireReceiver = 1,
+    }
+
     public sealed class GameObject : Object
     {
         internal static List<GameObject> s_sceneObjects = new List<GameObject>();
@@ -136,38 +142,19 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>()
         {
             List<Component> found = new List<Component>();
-            CollectInChildren(typeof(T), found, false);
+            CollectInChildren(typeof(T), found);
             T[] result = new T[found.Count];
             for (int i = 0; i < found.Count; i++) result[i] = (T)(object)found[i];
             return result;
         }
 
-        public T GetComponentInChildren<T>()
-        {
-            return (T)(object)GetComponentInChildren(typeof(T));
-        }
-
-        public Component GetComponentInChildren(Type type)
-        {
-            List<Component> found = new List<Component>();
-            CollectInChildren(type, found, true);
-            return found.Count > 0 ? found[0] : null;
-        }
-
-        void CollectInChildren(Type type, List<Component> found, bool firstOnly)
+        void CollectInChildren(Type type, List<Component> found)
         {
             if (!m_activeSelf) return;
             foreach (Component c in m_components)
-            {
-                if (!type.IsInstanceOfType(c)) continue;
-                found.Add(c);
-                if (firstOnly) return;
-            }
+                if (type.IsInstanceOfType(c)) found.Add(c);
             foreach (Transform child in transform.m_children)
-            {
-                child.gameObject.CollectInChildren(type, found, firstOnly);
-                if (firstOnly && found.Count > 0) return;
-            }
+                child.gameObject.CollectInChildren(type, found);
         }
 
         /// <summary>Calls the method of that name on every MonoBehaviour of this object that has one.</summary>
@@ -179,6 +166,12 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value)
         {
             SendMessageCore(methodName, value, true, true);
+        }
+
+        /// <summary>With DontRequireReceiver no error is logged when no component has the method.</summary>
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            SendMessageCore(methodName, value, true, options == SendMessageOptions.RequireReceiver);
         }
 
         internal void SendMessageCore(string methodName, object value, bool hasValue, bool requireReceiver)

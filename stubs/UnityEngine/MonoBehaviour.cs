@@ -73,11 +73,6 @@ namespace UnityEngine
             PlayerLoop.StopCoroutines(this, null, null, routine);
         }
 
-        public void StopAllCoroutines()
-        {
-            PlayerLoop.StopCoroutines(this, null, null, null);
-        }
-
         public void Invoke(string methodName, float time)
         {
             PlayerLoop.AddInvoke(this, methodName, time, -1);
@@ -96,16 +91,6 @@ namespace UnityEngine
         public void CancelInvoke(string methodName)
         {
             PlayerLoop.CancelInvokes(this, methodName);
-        }
-
-        public bool IsInvoking()
-        {
-            return PlayerLoop.IsInvoking(this, null);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return PlayerLoop.IsInvoking(this, methodName);
         }
 
         public static void print(object message)

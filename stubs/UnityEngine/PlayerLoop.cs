@@ -160,11 +160,6 @@ namespace UnityEngine
             s_invokes.RemoveAll(delegate (Invocation inv) { return inv.owner == owner && (method == null || inv.method == method); });
         }
 
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return s_invokes.Exists(delegate (Invocation inv) { return inv.owner == owner && (method == null || inv.method == method); });
-        }
-
         static void RunInvokes()
         {
             foreach (Invocation inv in s_invokes.ToArray())

@@ -1,30 +1,12 @@
-// Stand-in for UnityEngine.UI, UnityEngine.Events and UIVertex: UI components holding their values; nothing is drawn.
+// Stand-in for UnityEngine.UI and UIVertex: UI components holding their values; nothing is drawn.
 using System;
 using System.Collections.Generic;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine
 {
     public struct UIVertex
     {
-    }
-}
-
-namespace UnityEngine.Events
-{
-    public delegate void UnityAction();
-
-    public class UnityEvent
-    {
-        List<UnityAction> m_listeners = new List<UnityAction>();
-
-        public void AddListener(UnityAction call) { m_listeners.Add(call); }
-
-        public void Invoke()
-        {
-            foreach (UnityAction call in m_listeners.ToArray()) call();
-        }
     }
 }
 
@@ -94,9 +76,6 @@ namespace UnityEngine.UI
 
         public Type type = Type.Simple;
         public Sprite sprite;
-        float m_fillAmount = 1f;
-
-        public float fillAmount { get { return m_fillAmount; } set { m_fillAmount = Math.Max(0f, Math.Min(1f, value)); } }
     }
 
     public class Slider : UIBehaviour
@@ -107,15 +86,6 @@ namespace UnityEngine.UI
 
         /// <summary>Kept between minValue and maxValue.</summary>
         public float value { get { return m_value; } set { m_value = Math.Max(minValue, Math.Min(maxValue, value)); } }
-    }
-
-    public class Button : UIBehaviour
-    {
-        public class ButtonClickedEvent : UnityEvent
-        {
-        }
-
-        public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
     public class Outline : UIBehaviour
