@@ -15,6 +15,7 @@ public class AudioTests
             player:SetPlaySound(false)
             loaded = true
         end)
+        player:LoadAssetBundleLua(url, function() loadedAgain = true end)
         function finish(root)
             player:SetPlaySound(true)
             player:SetVolume(0.5)
@@ -38,7 +39,7 @@ public class AudioTests
                     bundle.CreateEntryFromFile(run.Root + "/" + name + ".wav", name + ".wav");
                 }
             }
-            Assert.True(run.RunUntil(() => Equals(run.Lua("loaded"), true)));
+            Assert.True(run.RunUntil(() => Equals(run.Lua("loaded"), true) && Equals(run.Lua("loadedAgain"), true)));
             AudioSource music = GameObject.Find("Audio:music").GetComponent<AudioSource>();
             AudioSource sound = GameObject.Find("Audio:click").GetComponent<AudioSource>();
             Assert.True(music.isPlaying && sound.isPlaying);

@@ -51,10 +51,11 @@ public class AudioPlayer : MonoBehaviour
 		WWW wwwab = new WWW(loadurl);
 		yield return wwwab;
 		print(wwwab.error);
-		if (wwwab.error == null) 
+		if (wwwab.error == null && !audioAB.ContainsKey(keyurl)) 
 		{
 			audioAB.Add(keyurl, wwwab.assetBundle);
 		}
+		wwwab.Dispose();
 		if(func!=null)
 		{
 			func.Call();
@@ -65,6 +66,10 @@ public class AudioPlayer : MonoBehaviour
 	public void PlayFromCache(string url, string name,bool isLoop, bool isEase, string playType)
 	{
 		AudioClip clip = audioAB[url].LoadAsset<AudioClip>(name);
+		if (clip == null) {
+			Debug.LogError(url + "/" + name + " not found");
+			return;
+		}
 		AudioPlayAs aspType = AudioPlayAs.All;
 		if (AudioPlayAs.Music.ToString() == playType)
 		{
@@ -79,6 +84,10 @@ public class AudioPlayer : MonoBehaviour
 	public void PlayFromCacheMusic(string url, string name,bool isLoop, bool isEase)
 	{
 		AudioClip clip = audioAB[url].LoadAsset<AudioClip>(name);
+		if (clip == null) {
+			Debug.LogError(url + "/" + name + " not found");
+			return;
+		}
 		AudioPlayAs aspType = AudioPlayAs.All;
 		aspType = AudioPlayAs.Music;
 		Play(clip, isLoop, isEase, aspType);
@@ -86,6 +95,10 @@ public class AudioPlayer : MonoBehaviour
 	public void PlayFromCacheSound(string url, string name,bool isLoop, bool isEase)
 	{
 		AudioClip clip = audioAB[url].LoadAsset<AudioClip>(name);
+		if (clip == null) {
+			Debug.LogError(url + "/" + name + " not found");
+			return;
+		}
 		AudioPlayAs aspType = AudioPlayAs.All;
 		aspType = AudioPlayAs.Sound;
 		Play(clip, isLoop, isEase, aspType);
