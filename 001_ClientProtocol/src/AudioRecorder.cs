@@ -43,8 +43,10 @@ public class AudioRecorder : MonoBehaviour
 		{
 			int length = Microphone.GetPosition(m_micName);
 			Microphone.End(m_micName);
+			if (length <= 0)
+				return m_audioClip;
 			
-			float[] data = new float[length];
+			float[] data = new float[length * m_audioClip.channels];
 			m_audioClip.GetData(data, 0);
 			AudioClip audioClip = AudioClip.Create(m_micName, length, m_audioClip.channels, m_audioClip.frequency, false, false);
 			audioClip.SetData(data, 0);
