@@ -5,10 +5,11 @@
 /// </summary>
 public class LockFreeQueue<T>
 {
-    public int head;
-    public int tail;
+    public volatile int head;
+    public volatile int tail;
     public T[] items;
     private int capacity;
+    private readonly object enqueueLock = new object();
     public LockFreeQueue():
         this(64)
     {
@@ -46,14 +47,17 @@ public class LockFreeQueue<T>
 
 	public void Enqueue(T item)
 	{
-        while (IsFull())
+        lock (enqueueLock)
         {
-            System.Threading.Thread.Sleep(1);
-        }
+            while (IsFull())
+            {
+                System.Threading.Thread.Sleep(1);
+            }
 
-        int i = tail % capacity;
-		items[i] = item;
-        ++tail;
+            int i = tail % capacity;
+            items[i] = item;
+            ++tail;
+        }
     }
 
 	public T Dequeue()
