@@ -204,6 +204,9 @@ public class ScreensTests
             Assert.True(run.RunUntil(() => Texts(box).Length == 2));
             PlayerLoop.RunFrame();
             Assert.Equal(new string[] { "abc", "d", "e" }, Texts(box));
+            notices.SetHoldNoticeCount(0);
+            notices.AddHistoryNotice("h0");
+            notices.SetHoldNoticeCount(6);
             for (int i = 1; i <= 7; i++) notices.AddHistoryNotice("h" + i);
             PlayerLoop.RunFrame();
             Assert.Equal(new string[] { "h7", "h6", "h5", "h4", "h3", "h2" }, Texts(notices.MoreTextGrid));

@@ -298,7 +298,7 @@ public class NoticeSystem : MonoBehaviour
     {
         // Only one entry is dropped per call, so lowering the limit shrinks the list one notice at
         // a time.
-        if (historyNoticeList.Count >= holdNoticeCount)
+        if (historyNoticeList.Count > 0 && historyNoticeList.Count >= holdNoticeCount)
         {
             historyNoticeList.RemoveAt(0);
         }
