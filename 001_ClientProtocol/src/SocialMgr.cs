@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 using com.u8.demo;
 
 public class SocialMgr : MonoBehaviour {
@@ -49,8 +50,15 @@ public class SocialMgr : MonoBehaviour {
         Social.SetYiXinAppKey(APP_ID_YIXIN);
         Social.SetQQAppIdAndAppKey(APP_ID_QQ, APP_KEY_QQ);
         Social.SetTargetUrl(_targetUrl);
+        string shotPath = Application.persistentDataPath + "/Sceenshot.png";
+        if (System.IO.File.Exists(shotPath)) System.IO.File.Delete(shotPath);
         Application.CaptureScreenshot ("Sceenshot.png");
-        Social.OpenShareWithImagePath (m_platforms, _text, Application.persistentDataPath + "/Sceenshot.png", ShareCallBack);
+        StartCoroutine(ShareScreenShotWhenReady(_text, shotPath));
+    }
+
+    private IEnumerator ShareScreenShotWhenReady(string _text, string _path) {
+        while (!System.IO.File.Exists(_path)) yield return null;
+        Social.OpenShareWithImagePath (m_platforms, _text, _path, ShareCallBack);
     }
 
     //分享回调
