@@ -163,7 +163,7 @@ public static class StringTable
     public static string infoAboutText = "云杉世界出品\r\n\r\n网址：www.game-portal.example\r\n\r\n新浪微博：http://e.weibo.com/examplegame\r\n\r\n邮箱：support@game-portal.example\r\n\r\nQQ群：100000";
 
     public static string cancelBySelf = "用户中途取消";
-    public static string netWrong = "用户中途取消";
+    public static string netWrong = "网络连接出错";
     public static string payFailed = "订单支付失败";
 
     public static string haveOrder = "发现未完成订单，正在取消订单，请稍候再试";
