@@ -21,8 +21,15 @@ public class TcpClientConnector : MonoBehaviour
 	  }
 	  else
 	  {
-		  connectorState.Abort();
-		  throw new SocketException((int)SocketError.HostNotFound);
+		  lock (connectorState)
+		  {
+			  if (connectorState.TcpClient != null)
+			  {
+				  return connectorState.TcpClient;
+			  }
+			  connectorState.Aborted = true;
+		  }
+		  throw new SocketException((int)SocketError.TimedOut);
 	  }
   }
 
@@ -33,6 +40,8 @@ public class TcpClientConnector : MonoBehaviour
 	  try
 	  {
 		  TcpClient tcpClient = new TcpClient(connectorState.Hostname, connectorState.Port);
+		  lock (connectorState)
+		  {
 		  if (connectorState.Aborted)
 		  {
 			  try { tcpClient.GetStream().Close(); }
@@ -44,6 +53,7 @@ public class TcpClientConnector : MonoBehaviour
 		  {
 			  connectorState.TcpClient = tcpClient;
 			  connectorState.Completed.Set();
+		  }
 		  }
 	  }
 	  catch (Exception e)
