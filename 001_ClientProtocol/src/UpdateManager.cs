@@ -97,6 +97,7 @@ public class UpdateManager : MonoBehaviour
         }
 
         string filesText = www.text;
+        www.Dispose();
         string[] files = filesText.Split('\n');
 
         for (int i = 0; i < files.Length; i++)     //遍历文件列表
@@ -140,9 +141,11 @@ public class UpdateManager : MonoBehaviour
                     Debug.LogError("加载资源失败:" + modlename + " " + fileUrl);
                     LoadingSystem.instance.SetMsg("加载资源失败:" + modlename);
                     isDownloadComplete = false;
+                    www.Dispose();
                     yield break;
                 }
                 File.WriteAllBytes(localfile, www.bytes);
+                www.Dispose();
             }
             yield return new WaitForEndOfFrame();
         }
