@@ -112,6 +112,13 @@ public class UpdateTests
                 Assert.Equal("x = 1", File.ReadAllText(run.Root + "/data/lua/a.lua"));
                 Assert.Equal(web.Files["/ver/version.md5"], File.ReadAllText(run.Root + "/data/version.md5"));
             }
+            web.Files["/ver/version.xml"] = "\uFEFF" + web.Files["/ver/version.xml"];
+            web.Files["/ver/version.md5"] = Md5(web.Files["/ver/version.xml"]);
+            using (ClientRun run = new ClientRun("", "UpdateUrl=" + Url + "/ver\n"))
+            {
+                Assert.True(run.RunUntil(() => run.App.isLoading));
+                Assert.Equal("x = 1", File.ReadAllText(run.Root + "/data/lua/a.lua"));
+            }
         }
     }
 

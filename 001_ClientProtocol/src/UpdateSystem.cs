@@ -97,9 +97,21 @@ public class UpdateSystem : MonoBehaviour
 
         //第三步：解析新的VersonFile，去下载新的文件
         XmlDocument doc = new XmlDocument();
-        doc.LoadXml( www.text );
-
-        Dictionary<string, string> verList = Versioner.GetVersionList( doc );
+        Dictionary<string, string> verList = null;
+        try
+        {
+            doc.Load( new MemoryStream( remoteVerBytes ) );
+            verList = Versioner.GetVersionList( doc );
+        }
+        catch ( Exception e )
+        {
+            Debug.LogError( e.Message );
+        }
+        if ( verList == null )
+        {
+            EndUpdate();
+            yield break;
+        }
         foreach ( KeyValuePair<string, string> v in verList )
         {
             string hash = v.Key;
