@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -38,6 +39,7 @@ public class NetworkTests
             Assert.Equal(5, received.other);
             Assert.Equal(true, run.Lua(@"got == '\10\3abc\18\2xy'"));
             Assert.Equal("39111false 39110true ", run.Lua("connects"));
+            Assert.Equal("127.0.0.1", run.App.cltNet.GetCurrentIp());
         }
         echo.Stop();
     }
@@ -92,6 +94,22 @@ public class NetworkTests
         }
         net.disconnect(false);
         first.Close();
+        server.Stop();
+    }
+
+    [Fact]
+    public void APacketCutShortByTheServerClosesTheNetInsteadOfReadingForever()
+    {
+        TcpListener server = Listen(39113);
+        velmetec.Net net = new velmetec.Net(1000);
+        net.connect("127.0.0.1", 39113);
+        using (TcpClient peer = server.AcceptTcpClient())
+        {
+            peer.GetStream().Write(new byte[] { 12, 0, 1, 2, 3 });
+        }
+        Thread.Sleep(200);
+        Assert.True(Task.Run(() => net.receive()).Wait(5000));
+        Assert.False(net.isConnect());
         server.Stop();
     }
 }

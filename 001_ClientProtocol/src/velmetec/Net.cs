@@ -283,9 +283,11 @@ namespace velmetec
             try
             {
                 Packet packet = buildPktWithSize(pkt);
-                // The result of the inner send is ignored, so this returns true even when the
-                // write failed and closed the connection.
-                send(packet.bytes(), packet.size());
+                // A failed inner send has already closed the connection, so this returns false.
+                if (!send(packet.bytes(), packet.size()))
+                {
+                    return false;
+                }
             }
             catch (System.Exception e)
             {
@@ -312,11 +314,22 @@ namespace velmetec
                     //读取固定长度(表示数据包大小)
                     try
                     {
-                        _stream.Read(pkgLen, 0, pkgLen.Length);
+                        int headLen = 0;
+                        while (headLen < pkgLen.Length)
+                        {
+                            int got = _stream.Read(pkgLen, headLen, pkgLen.Length - headLen);
+                            if (got <= 0)
+                            {
+                                disconnect(true);
+                                return;
+                            }
+                            headLen += got;
+                        }
                     }
                     catch
                     {
                         disconnect(true);
+                        return;
                     }
                     //数据包大小
                     UInt16 pktSize = System.BitConverter.ToUInt16(pkgLen, 0);
@@ -355,12 +368,19 @@ namespace velmetec
                                 {
                                     // Read may return fewer bytes than asked for, so the loop adds
                                     // each return value until the whole body is in.
-                                    readLen += _stream.Read(bodyData, readLen, bodySize - readLen);
+                                    int chunk = _stream.Read(bodyData, readLen, bodySize - readLen);
+                                    if (chunk <= 0 && readLen > 0)
+                                    {
+                                        disconnect(true);
+                                        return;
+                                    }
+                                    readLen += chunk;
                                     recvTimes++;
                                 }
                                 catch
                                 {
                                     disconnect(true);
+                                    return;
                                 }
                                 // A first read of zero bytes ends the loop and drops this packet;
                                 // the bytes already framed as its body stay in the stream.
@@ -465,9 +485,10 @@ namespace velmetec
         ////获取远程IP(集中管理)
         public string getRemoteIp()
         {
-            // Splitting on ':' keeps only the first colon group, so for an IPv6 endpoint this
-            // returns a fragment, not the address.
-            return _connecter.Client.RemoteEndPoint.ToString().Split(':')[0];
+            // Takes the address part of the endpoint, which works for IPv4 and IPv6 alike; an IPv4
+            // server reached through a dual-stack socket reads as IPv4.
+            System.Net.IPAddress address = ((System.Net.IPEndPoint)_connecter.Client.RemoteEndPoint).Address;
+            return (address.IsIPv4MappedToIPv6 ? address.MapToIPv4() : address).ToString();
         }
         //start heartbeat
         public void StartHeartBeat()
