@@ -59,6 +59,7 @@ public class AnimationSystem : MonoBehaviour
             {
                 Debug.LogError("Animation bundle " + url + " failed: " + (wwwab.error ?? "not an asset bundle"));
             }
+            wwwab.Dispose();
         }
         if (func != null)
         {

@@ -274,6 +274,7 @@ namespace com.pelneno.manager
                         info.m_Error = pair.Key + " is not a valid asset bundle";
                     }
                 }
+                info.m_WWW.Dispose();
                 info.m_WWW = null;
             }
             for (int i = m_Operations.Count - 1; i >= 0; i--)

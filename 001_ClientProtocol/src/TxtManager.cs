@@ -53,10 +53,11 @@ public class TxtManager : MonoBehaviour
         string loadurl = Util.GetRelativePath() + "/" + keyurl;
         WWW wwwab = new WWW(loadurl);
         yield return wwwab;
-		if(wwwab.error == null)
+		if(wwwab.error == null && !txtAB.ContainsKey(keyurl))
 		{
             txtAB.Add(keyurl, wwwab.assetBundle);
 		}
+        wwwab.Dispose();
 
         if (func != null)
         {
@@ -71,6 +72,10 @@ public class TxtManager : MonoBehaviour
     {
         if (url.StartsWith("/")) url = url.Substring(1);
         TextAsset oFile = txtAB[url].LoadAsset<TextAsset>(name);
+        if (oFile == null) {
+            Debug.LogError(url + "/" + name + " not found");
+            return null;
+        }
         return oFile.text;
     }
 }
