@@ -16,8 +16,8 @@ public class AudioPlayer : MonoBehaviour
 
 	public void Init()
 	{
-		SetPlayMusic(System.Convert.ToBoolean(PlayerPrefs.GetInt("MusicSwitch", (int)1)));
-		SetPlaySound(System.Convert.ToBoolean(PlayerPrefs.GetInt("SoundSwitch", (int)1)));
+		SetPlayMusic(System.Convert.ToBoolean(PlayerPrefs.GetInt("MusicSwitch", 1)));
+		SetPlaySound(System.Convert.ToBoolean(PlayerPrefs.GetInt("SoundSwitch", 1)));
 		SetVolume(PlayerPrefs.GetFloat("Volume", 1.0f));
 		audioAB = new Dictionary<string,AssetBundle>();
 	}
@@ -88,9 +88,7 @@ public class AudioPlayer : MonoBehaviour
 			Debug.LogError(url + "/" + name + " not found");
 			return;
 		}
-		AudioPlayAs aspType = AudioPlayAs.All;
-		aspType = AudioPlayAs.Music;
-		Play(clip, isLoop, isEase, aspType);
+		Play(clip, isLoop, isEase, AudioPlayAs.Music);
 	}
 	public void PlayFromCacheSound(string url, string name,bool isLoop, bool isEase)
 	{
@@ -99,9 +97,7 @@ public class AudioPlayer : MonoBehaviour
 			Debug.LogError(url + "/" + name + " not found");
 			return;
 		}
-		AudioPlayAs aspType = AudioPlayAs.All;
-		aspType = AudioPlayAs.Sound;
-		Play(clip, isLoop, isEase, aspType);
+		Play(clip, isLoop, isEase, AudioPlayAs.Sound);
 	}
 	public void Finish()
 	{

@@ -68,7 +68,7 @@ public class LockFreeQueue<T>
 		}
 	
 		int i = head % capacity;
-		T value = (T)items[i];
+		T value = items[i];
 		++head;		
 		return value;
 	}

@@ -9,7 +9,7 @@ namespace GuanDanAgm
     public class Card
     {
         public static int ParseColor(int c) { return ((c >> 4) & 0xf); }
-        public static int ParseNumber(int c){ return ((int)(c & 0xf)); }
+        public static int ParseNumber(int c){ return (c & 0xf); }
         public static int Combine(int index, int color, int val) {
             // Color and val must each fit in four bits; larger values spill into the neighbouring
             // field since fields are added, not masked.

@@ -9,7 +9,7 @@ namespace WaKengAgm
     public class Card
     {
         public static int ParseColor(int c) { return ((c >> 4) & 0xf); }
-        public static int ParseNumber(int c){ return ((int)(c & 0xf)); }
+        public static int ParseNumber(int c){ return (c & 0xf); }
         /// <summary>
         /// Compares only the low byte (suit and rank), so two copies of the same card are equal.
         /// </summary>

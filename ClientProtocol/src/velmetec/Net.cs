@@ -273,7 +273,7 @@ namespace velmetec
             // The total includes the 2-byte header: a 10-byte body gives a header value of 12.
             // Bodies above 65533 bytes overflow the UInt16 cast.
             UInt16 totalSize = (UInt16)(sizeLen + validSize);
-            Packet packet = new Packet((int)totalSize);
+            Packet packet = new Packet(totalSize);
             packet.writeUInt16(totalSize);
             packet.writeBytes(pkt.bytes(), validSize);
             return packet;
