@@ -83,21 +83,11 @@ public class AudioPlayer : MonoBehaviour
 	}
 	public void PlayFromCacheMusic(string url, string name,bool isLoop, bool isEase)
 	{
-		AudioClip clip = audioAB[url].LoadAsset<AudioClip>(name);
-		if (clip == null) {
-			Debug.LogError(url + "/" + name + " not found");
-			return;
-		}
-		Play(clip, isLoop, isEase, AudioPlayAs.Music);
+		PlayFromCache(url, name, isLoop, isEase, AudioPlayAs.Music.ToString());
 	}
 	public void PlayFromCacheSound(string url, string name,bool isLoop, bool isEase)
 	{
-		AudioClip clip = audioAB[url].LoadAsset<AudioClip>(name);
-		if (clip == null) {
-			Debug.LogError(url + "/" + name + " not found");
-			return;
-		}
-		Play(clip, isLoop, isEase, AudioPlayAs.Sound);
+		PlayFromCache(url, name, isLoop, isEase, AudioPlayAs.Sound.ToString());
 	}
 	public void Finish()
 	{
