@@ -36,7 +36,6 @@ public class TcpClientConnector : MonoBehaviour
   private static void ConnectThreaded(object state)
   {
 	  ConnectorState connectorState = (ConnectorState)state;
-	  connectorState.Thread = Thread.CurrentThread;
 	  try
 	  {
 		  TcpClient tcpClient = new TcpClient(connectorState.Hostname, connectorState.Port);
@@ -68,20 +67,9 @@ public class TcpClientConnector : MonoBehaviour
 		  public readonly ManualResetEvent Completed = new ManualResetEvent(false);
 		  public string Hostname;
 		  public int Port;
-		  public volatile Thread Thread;
 		  public volatile TcpClient TcpClient;
 		  public volatile Exception Exception;
 		  public volatile bool Aborted;
-
-		  public void Abort()
-		  {
-			  if (!Aborted)
-			  {
-				  Aborted = true;
-				  try { Thread.Abort(); }
-				  catch { }
-			  }
-		  }
 	}
 
 }
