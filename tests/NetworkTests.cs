@@ -25,6 +25,8 @@ public class NetworkTests
             connects = ''
             net:SetConnectLuaCallback(function(ip, port, ok) connects = connects .. port .. tostring(ok) .. ' ' end)
             net:AddLuaCallback('Protocol.LuaTest', function(buf) got = buf end)
+            function onNew(buf) end
+            net:AddLuaCallback('Protocol.NewTest', onNew)
             net:Connect('127.0.0.1', 39111)
             net:Connect('127.0.0.1', 39110)
             net:SendFromLua('Protocol.LuaTest', '\10\3abc\18\2xy')"))
@@ -32,6 +34,7 @@ public class NetworkTests
             Assert.True(run.RunUntil(() => run.App.isLoading));
             Protocol.NewTest received = null;
             run.App.cltNet.AddMsgCallback(typeof(Protocol.NewTest), (header, type, msg) => received = (Protocol.NewTest)msg);
+            run.App.m_uluaMgr.DoString("net:RemoveLuaCallback('Protocol.NewTest', onNew)");
             run.App.cltNet.Send(new Protocol.NewTest { time = 7, other = 5 });
 
             Assert.True(run.RunUntil(() => received != null && (bool)run.Lua("got ~= nil")));
@@ -42,6 +45,20 @@ public class NetworkTests
             Assert.Equal("127.0.0.1", run.App.cltNet.GetCurrentIp());
         }
         echo.Stop();
+    }
+
+    [Fact]
+    public void WithTheNetworkOffATypedHandlerIsRemovedWithoutARegistry()
+    {
+        using (ClientRun run = new ClientRun(@"
+            net = App.instance.cltNet
+            net.IS_USE_NETWORK = false
+            net:Init(true)"))
+        {
+            run.RunUntil(() => run.App.isLoading);
+            run.App.cltNet.RemoveMsgCallback(typeof(Protocol.NewTest), (header, type, msg) => { });
+            Assert.Null(run.App.cltNet.m_msgRegs);
+        }
     }
 
     [Fact]

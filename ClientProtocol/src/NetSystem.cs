@@ -627,9 +627,8 @@ public class NetSystem : MonoBehaviour
         if (m_msgRegs.ContainsKey(msgId))
         {
             m_msgRegs[msgId].m_luaFuns.Remove(luafunc);
-            // The entry is dropped once no script callback remains, even when a typed delegate is
-            // also attached to it.
-            if (m_msgRegs[msgId].m_luaFuns.Count <= 0) //清0删
+            // The entry is dropped once no script callback and no typed delegate remains.
+            if (m_msgRegs[msgId].m_luaFuns.Count <= 0 && m_msgRegs[msgId].m_onMsg == null) //清0删
                 m_msgRegs.Remove(msgId);
         }
     }
@@ -670,6 +669,7 @@ public class NetSystem : MonoBehaviour
         UInt32 msgId = HashMsgIdByFullMsgName(type.ToString());
         if (m_msgRegs.ContainsKey(msgId))
         {
+            m_msgRegs[msgId].m_type = type;
             m_msgRegs[msgId].m_onMsg += onMsg;
             return;
         }
@@ -686,6 +686,9 @@ public class NetSystem : MonoBehaviour
 
     public void RemoveMsgCallback(System.Type type, OnMsg onMsg)
     {
+        if (!IS_USE_NETWORK)
+            return;
+
         UInt32 msgId = HashMsgIdByFullMsgName(type.ToString());
         if (m_msgRegs.ContainsKey(msgId))
         {
